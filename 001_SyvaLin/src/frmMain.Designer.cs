@@ -95,7 +95,7 @@ namespace SyvaLin
             this.dgvCreative.Size = new System.Drawing.Size(808, 230);
             this.dgvCreative.TabIndex = 0;
             this.dgvCreative.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgvCreative_ColumnHeaderMouseClick);
-            this.dgvCreative.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvCreative_KeyDown);
+            this.dgvCreative.KeyUp += new System.Windows.Forms.KeyEventHandler(this.dgvCreative_KeyUp);
             // 
             // lblSort
             // 

@@ -23,6 +23,7 @@ namespace SyvaLin
         private clsGridSortData gridSortData;
         private clsAudioPlayer audioPlayer;
         private DataRow playingRow;
+        private Keys heldKey;
 
         private const int SEEK_SECONDS = 5;
 
@@ -196,14 +197,17 @@ namespace SyvaLin
         }
 
         /// <summary>
-        /// The grid's reserved keys: keypad 5 plays the selected creative or pauses and resumes it,
-        /// keypad 4 and 6 seek, Ctrl+Home and Ctrl+End jump to the start and end, keypad minus and
-        /// plus (with Ctrl or without) play before and after the creative.
+        /// The creative grid's reserved keys drive the player: keypad 5 plays the selected creative
+        /// or pauses and resumes it, keypad 4 and 6 seek, Ctrl+Home and Ctrl+End jump to the start
+        /// and end, keypad minus and plus (with Ctrl or without) play before and after the creative.
+        /// The grid keeps these keys from its own navigation, so they are taken here first. A key
+        /// acts once until it comes up (Mono posts a keypad digit's key-down twice).
         /// </summary>
-        private void dgvCreative_KeyDown(object sender, KeyEventArgs e)
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
+            bool handled = dgvCreative.ContainsFocus && audioPlayer != null && keyData != heldKey;
             bool restartTimer;
-            switch (e.KeyCode)
+            switch (handled ? keyData : Keys.None)
             {
                 case Keys.NumPad5:
                     if (dgvCreative.CurrentRow != null && ((DataRowView)dgvCreative.CurrentRow.DataBoundItem).Row != playingRow)
@@ -221,39 +225,38 @@ namespace SyvaLin
                 case Keys.NumPad6:
                     audioPlayer.MovePlayPoint(SEEK_SECONDS);
                     break;
-                case Keys.Home:
-                    if (e.Control)
-                    {
-                        audioPlayer.GoHome();
-                    }
+                case Keys.Control | Keys.Home:
+                    audioPlayer.GoHome();
                     break;
-                case Keys.End:
-                    if (e.Control)
-                    {
-                        audioPlayer.GoEnd();
-                    }
+                case Keys.Control | Keys.End:
+                    audioPlayer.GoEnd();
                     break;
                 case Keys.Subtract:
-                    if (e.Control)
-                    {
-                        audioPlayer.GoControlMinus();
-                    }
-                    else
-                    {
-                        audioPlayer.GoMinus();
-                    }
+                    audioPlayer.GoMinus();
+                    break;
+                case Keys.Control | Keys.Subtract:
+                    audioPlayer.GoControlMinus();
                     break;
                 case Keys.Add:
-                    if (e.Control)
-                    {
-                        audioPlayer.GoControlPlus();
-                    }
-                    else
-                    {
-                        audioPlayer.GoPlus();
-                    }
+                    audioPlayer.GoPlus();
+                    break;
+                case Keys.Control | Keys.Add:
+                    audioPlayer.GoControlPlus();
+                    break;
+                default:
+                    handled = false;
                     break;
             }
+            if (handled)
+            {
+                heldKey = keyData;
+            }
+            return handled || base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        private void dgvCreative_KeyUp(object sender, KeyEventArgs e)
+        {
+            heldKey = Keys.None;
         }
 
         /// <summary>
