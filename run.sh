@@ -4,7 +4,7 @@
 # started when the program ends.
 set -e
 cd "$(dirname "$0")"
-dotnet build Service1Clients.slnx -v q -nologo | grep -E "error|warn" || true
+dotnet build Service1Clients.slnx -v q -nologo | grep -E " error " || true
 if ! (echo >/dev/tcp/127.0.0.1/8731) 2>/dev/null; then
     dotnet stubs/Service1Server/bin/Debug/net10.0/Service1Server.dll 8731 >/tmp/service1server.log 2>&1 &
     trap "kill $!" EXIT

@@ -63,9 +63,8 @@ namespace SyvaLin
                 if (dsAccountPhrases != null && dsAccountPhrases.Tables.Count > 0 && dsAccountPhrases.Tables[0].Rows.Count > 0 
                     && rowNumber > noRowNumber)
                 {
-                    // Each call either advances rowNumber or sets it to the sentinel once the lock
-                    // call succeeds with a potential ID of 0. If the lock call itself fails,
-                    // rowNumber is unchanged and the loop retries the same row.
+                    // Each call either advances rowNumber, past a row whose lock is refused as well,
+                    // or sets it to the sentinel once the lock call succeeds with a potential ID of 0.
                     GetNextAccountPhrasePair();
                     if (dsAllCreative != null && dsAllCreative.Tables.Count > 0 && dsAllCreative.Tables[0].Rows.Count > 0)
                     {
@@ -119,6 +118,11 @@ namespace SyvaLin
                 {
                     rowNumber = noRowNumber;
                 }
+            }
+            else if (PotentialTitleID != 0)
+            {
+                // A row held by another user is passed over rather than tried again.
+                rowNumber++;
             }
             
             return NewTitleLocked;
