@@ -85,8 +85,6 @@ public class Service1 : IService1
         return Query(username, password, ds =>
         {
             DataTable t = AddTable(ds, "mediaset_id:int|description");
-            if (include_all != 0)
-                t.Rows.Add(0, "All Mediasets");
             foreach (DataRow r in data.Rows("mediasets").Where(r => (int)r["medium_id"] == medium_id))
                 t.Rows.Add(r["mediaset_id"], r["description"]);
         });

@@ -25,35 +25,28 @@ namespace WEBPLAYERLib
         private DateTime resumedAt;
         private bool paused = true;
 
-        /// <summary>The position now; playing stops (paused) at the end of the source.</summary>
+        /// <summary>Moves the clock on while playing; playing stops (paused) at the end of the source.</summary>
+        private void Advance()
+        {
+            DateTime now = DateTime.UtcNow;
+            if (!paused)
+            {
+                playedTicks = Math.Min(playedTicks + (now - resumedAt).Ticks, lengthTicks);
+                paused = playedTicks == lengthTicks;
+            }
+            resumedAt = now;
+        }
+
         private long Position
         {
-            get
-            {
-                if (!paused)
-                {
-                    DateTime now = DateTime.UtcNow;
-                    playedTicks += (now - resumedAt).Ticks;
-                    resumedAt = now;
-                    if (playedTicks >= lengthTicks)
-                    {
-                        playedTicks = lengthTicks;
-                        paused = true;
-                    }
-                }
-                return playedTicks;
-            }
-            set
-            {
-                playedTicks = Math.Max(0, Math.Min(value, lengthTicks));
-                resumedAt = DateTime.UtcNow;
-            }
+            get { Advance(); return playedTicks; }
+            set { Advance(); playedTicks = Math.Max(0, Math.Min(value, lengthTicks)); }
         }
 
         public bool Paused
         {
-            get { long position = Position; return paused; }
-            set { long position = Position; paused = value; resumedAt = DateTime.UtcNow; }
+            get { Advance(); return paused; }
+            set { Advance(); paused = value; }
         }
 
         public DateTime When
@@ -92,8 +85,9 @@ namespace WEBPLAYERLib
         {
             windowStart = start;
             lengthTicks = length;
-            Position = 0;
+            playedTicks = 0;
             paused = false;
+            resumedAt = DateTime.UtcNow;
         }
     }
 }
