@@ -13,7 +13,7 @@ namespace Clients.Tests
             webService = new Service1 { Url = server.URL };
         }
 
-        private clsAircheckIDs Spots(eMedium medium, eLanguage language)
+        internal static clsAircheckIDs Spots(Service1 webService, eMedium medium, eLanguage language)
         {
             clsAircheckIDs spots = new clsAircheckIDs(webService, "ImportDiscovery");
             spots.Initialize("alice", "alice1", medium, language);
@@ -37,7 +37,7 @@ namespace Clients.Tests
         [Fact]
         public void WalkPassesOverASpotHeldByAnotherUserToTheEnd()
         {
-            clsAircheckIDs spots = Spots(eMedium.Radio, eLanguage.English);
+            clsAircheckIDs spots = Spots(webService, eMedium.Radio, eLanguage.English);
             Assert.Equal(9001, spots.GetNextAircheckID());
             Assert.Equal("GRN GARDEN CTR", spots.Net_Advertiser_Name);
             Assert.Equal(0, spots.TitleID);
@@ -50,7 +50,7 @@ namespace Clients.Tests
         [Fact]
         public void PlayedSpotSeeksWithinItsLength()
         {
-            clsAircheckIDs spots = Spots(eMedium.Radio, eLanguage.Spanish);
+            clsAircheckIDs spots = Spots(webService, eMedium.Radio, eLanguage.Spanish);
             Assert.Equal(9004, spots.GetNextAircheckID());
             spots.PlayAudio();
             spots.PauseAudio();
@@ -75,17 +75,10 @@ namespace Clients.Tests
             webService = new Service1 { Url = server.URL };
         }
 
-        private clsAircheckIDs Spots(eMedium medium, eLanguage language)
-        {
-            clsAircheckIDs spots = new clsAircheckIDs(webService, "ImportDiscovery");
-            spots.Initialize("alice", "alice1", medium, language);
-            return spots;
-        }
-
         [Fact]
         public void TitlingASpotTakesItOffTheList()
         {
-            clsAircheckIDs spots = Spots(eMedium.Radio, eLanguage.English);
+            clsAircheckIDs spots = ImportDiscoverySpotTests.Spots(webService, eMedium.Radio, eLanguage.English);
             Assert.Equal(9001, spots.GetNextAircheckID());
             spots.UpdateTitleID(107);
             Assert.Equal(0, spots.AircheckID);
@@ -99,13 +92,13 @@ namespace Clients.Tests
         [Fact]
         public void SettingASpotsLanguageMovesItToThatLanguagesList()
         {
-            clsAircheckIDs english = Spots(eMedium.NetworkRadio, eLanguage.English);
+            clsAircheckIDs english = ImportDiscoverySpotTests.Spots(webService, eMedium.NetworkRadio, eLanguage.English);
             Assert.Equal(9006, english.GetNextAircheckID());
             english.SetLanguage(eSkipOption.Spanish);
             english.ReInitialize();
             Assert.Equal(0, english.GetNextAircheckID());
 
-            Assert.Equal(9006, Spots(eMedium.NetworkRadio, eLanguage.Spanish).GetNextAircheckID());
+            Assert.Equal(9006, ImportDiscoverySpotTests.Spots(webService, eMedium.NetworkRadio, eLanguage.Spanish).GetNextAircheckID());
         }
     }
 }
