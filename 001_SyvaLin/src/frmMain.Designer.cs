@@ -96,6 +96,8 @@ namespace SyvaLin
             this.dgvCreative.TabIndex = 0;
             this.dgvCreative.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgvCreative_ColumnHeaderMouseClick);
             this.dgvCreative.KeyUp += new System.Windows.Forms.KeyEventHandler(this.dgvCreative_KeyUp);
+            this.dgvCreative.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dgvCreative_EditingControlShowing);
+            this.dgvCreative.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgvCreative_DataError);
             // 
             // lblSort
             // 

@@ -181,6 +181,37 @@ namespace SyvaLin
             dgvCreative.DataSource = dtCreative;
         }
 
+        /// <summary>
+        /// The phrase combo opens on the cell's own phrase.
+        /// </summary>
+        private void dgvCreative_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            ComboBox combo = e.Control as ComboBox;
+            if (combo != null)
+            {
+                combo.SelectedValue = dgvCreative.CurrentCell.Value;
+            }
+        }
+
+        /// <summary>
+        /// Mono's combo cell commits the phrase text instead of its id, which fails; editing ends
+        /// here and the id picked in the combo is stored once the grid has finished the key or
+        /// click (storing it sooner can move the row of a sorted grid under it). On .NET Framework
+        /// the commit succeeds.
+        /// </summary>
+        private void dgvCreative_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        {
+            ComboBox combo = dgvCreative.EditingControl as ComboBox;
+            if (combo != null)
+            {
+                DataGridViewCell cell = dgvCreative.CurrentCell;
+                object phraseID = combo.SelectedValue;
+                dgvCreative.CancelEdit();
+                dgvCreative.Focus();
+                BeginInvoke((MethodInvoker)delegate { cell.Value = phraseID; });
+            }
+        }
+
         private void dgvCreative_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             string sortString = gridSortData.GetNewSortString(dgvCreative.Columns[e.ColumnIndex].DataPropertyName);

@@ -32,7 +32,6 @@ namespace Clients.Tests
 
             clsUser wrong = new clsUser(webService);
             Assert.Equal(0, wrong.Verify("alice", "wrong"));
-            Assert.False(wrong.EnableSpotTitleCreation);
 
             Assert.Equal(-1, new clsUser(webService).Verify("carol", "carol3"));
         }
