@@ -64,7 +64,7 @@ namespace SyvaLin
                     && rowNumber > noRowNumber)
                 {
                     // Each call either advances rowNumber, past a row whose lock is refused as well,
-                    // or sets it to the sentinel once the lock call succeeds with a potential ID of 0.
+                    // or sets it to the sentinel once the list runs out.
                     GetNextAccountPhrasePair();
                     if (dsAllCreative != null && dsAllCreative.Tables.Count > 0 && dsAllCreative.Tables[0].Rows.Count > 0)
                     {
@@ -73,6 +73,8 @@ namespace SyvaLin
                 }
                 else
                 {
+                    // An empty list leaves no row current either.
+                    rowNumber = noRowNumber;
                     NextPairFound = true;
                 }
             }
@@ -123,6 +125,12 @@ namespace SyvaLin
             {
                 // A row held by another user is passed over rather than tried again.
                 rowNumber++;
+            }
+            else
+            {
+                // A refused release past the last row ends the list as well; titleID stays for
+                // ClearAccountLock.
+                rowNumber = noRowNumber;
             }
             
             return NewTitleLocked;

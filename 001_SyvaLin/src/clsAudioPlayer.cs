@@ -342,7 +342,7 @@ namespace SyvaLin
             {
                 if (blobPlayback)
                 {
-                    playing = (player.PlayedFraction < 1d);
+                    playing = (!player.Paused && player.PlayedFraction < 1d);
                     double seconds = player.PlayedFraction * player.duration;
                     pointInTime = new DateTime(Convert.ToInt64(seconds * 10000000));
                 }
@@ -407,9 +407,9 @@ namespace SyvaLin
                 {
                     int playDuration = player.duration;
                     // Example: with a 60 s clip and 5 s, the fraction is 55/60. A clip shorter
-                    // than the setting gives a negative fraction.
+                    // than the setting plays from its start.
                     double newFraction = 1.0 * (playDuration - playSeconds) / playDuration;
-                    player.PlayedFraction = newFraction;
+                    player.PlayedFraction = Math.Max(newFraction, 0d);
                 }
                 else
                 {

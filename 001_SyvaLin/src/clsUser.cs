@@ -54,8 +54,9 @@ namespace SyvaLin
             // loads the caller's own record.
             DataSet dsUserInfo = webService.get_user_info(username, password, username);
             
-            // When no table or row comes back, the flags keep their current values, which are
-            // false on a new instance.
+            // When no table or row comes back, the flags stay cleared.
+            enableProgrammingTitleCreation = enableSpotTitleCreation = enableCleanupTitles = false;
+            enableVerifyMusic = enableVerifySpots = enableVerifyJunk = enableVerifyVerifier = false;
             if(dsUserInfo != null && dsUserInfo.Tables.Count > 0 && dsUserInfo.Tables[0].Rows.Count > 0)
             {
                 DataRow rowUserInfo = dsUserInfo.Tables[0].Rows[0];

@@ -172,7 +172,7 @@ namespace ImportDiscovery
 				unlock = true;
 			}
 
-			if ((!unlock) && (newTitleID > 0))			
+			if (unlock || (newTitleID > 0))
 			{
 				webService.NR_Upd_Network_Advertisers_Beta(username, password, net_Adv_Id, newTitleID, aircheckID);
 			}

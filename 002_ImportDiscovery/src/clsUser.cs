@@ -51,8 +51,9 @@ namespace ImportDiscovery
 		{
 			DataSet ds = webService.get_user_info(username, password, username);
 
-			// If no row comes back, every Enable flag keeps its default of false, so the user gets
-			// no tasks.
+			// If no row comes back, every Enable flag stays cleared, so the user gets no tasks.
+			enableProgrammingTitleCreation = enableSpotTitleCreation = enableCleanupTitles = false;
+			enableVerifyMusic = enableVerifySpots = enableVerifyJunk = enableVerifyVerifier = false;
 			if ((ds != null) && (ds.Tables.Count > 0) && (ds.Tables[0].Rows.Count > 0))
 			{
 				DataRow dr = ds.Tables[0].Rows[0];

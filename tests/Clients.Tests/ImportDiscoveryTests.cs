@@ -100,5 +100,18 @@ namespace Clients.Tests
 
             Assert.Equal(9006, ImportDiscoverySpotTests.Spots(webService, eMedium.NetworkRadio, eLanguage.Spanish).GetNextAircheckID());
         }
+
+        [Fact]
+        public void ClosingReleasesTheSpotForAnotherUser()
+        {
+            clsAircheckIDs alice = ImportDiscoverySpotTests.Spots(webService, eMedium.Radio, eLanguage.Spanish);
+            Assert.Equal(9004, alice.GetNextAircheckID());
+            alice.Close();
+
+            clsAircheckIDs bob = new clsAircheckIDs(webService, "ImportDiscovery");
+            bob.Initialize("bob", "bob2", eMedium.Radio, eLanguage.Spanish);
+            Assert.Equal(9004, bob.GetNextAircheckID());
+            bob.Close();
+        }
     }
 }
