@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using SyvaLin.localhost;
 
 namespace SyvaLin
 {
@@ -10,14 +9,9 @@ namespace SyvaLin
     /// account's phrases and creative, and plays the selected creative with the grid's reserved
     /// keys.
     /// </summary>
-    public partial class frmMain : Form
+    public partial class frmMain : frmSignedIn
     {
         // Declare variables
-        private Service1 webService;
-        private clsUser user;
-        private string username;
-        private string password;
-
         private clsAccounts accounts;
         private clsCreative creative;
         private clsGridSortData gridSortData;
@@ -30,25 +24,6 @@ namespace SyvaLin
         public frmMain()
         {
             InitializeComponent();
-        }
-
-        /// <summary>
-        /// Returns clsUser.Verify's result: above 0 signed in, -1 disabled, anything else failed.
-        /// </summary>
-        public int TryLogin(string inUsername, string inPassword, string inURL)
-        {
-            webService = new Service1();
-            webService.Url = inURL;
-            user = new clsUser(webService);
-
-            int result = user.Verify(inUsername, inPassword);
-            if (result > 0)
-            {
-                username = inUsername;
-                password = inPassword;
-                user.LoggedIn = true;
-            }
-            return result;
         }
 
         private void frmMain_Load(object sender, EventArgs e)

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using SyvaLin.localhost;
 
 namespace SyvaLin
 {
@@ -9,14 +8,9 @@ namespace SyvaLin
     /// Verify window: walks the accounts whose phrases wait for verification, one locked at a
     /// time, and plays the selected creative of the current phrase.
     /// </summary>
-    public partial class frmVerify : Form
+    public partial class frmVerify : frmSignedIn
     {
         // Declare variables
-        private Service1 webService;
-        private clsUser user;
-        private string username;
-        private string password;
-
         private clsAccountPhrasesToVerify accountPhrases;
         private clsAudioPlayer audioPlayer;
         private DataRow playingRow;
@@ -24,25 +18,6 @@ namespace SyvaLin
         public frmVerify()
         {
             InitializeComponent();
-        }
-
-        /// <summary>
-        /// Returns clsUser.Verify's result: above 0 signed in, -1 disabled, anything else failed.
-        /// </summary>
-        public int TryLogin(string inUsername, string inPassword, string inURL)
-        {
-            webService = new Service1();
-            webService.Url = inURL;
-            user = new clsUser(webService);
-
-            int result = user.Verify(inUsername, inPassword);
-            if (result > 0)
-            {
-                username = inUsername;
-                password = inPassword;
-                user.LoggedIn = true;
-            }
-            return result;
         }
 
         private void frmVerify_Load(object sender, EventArgs e)
