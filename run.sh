@@ -11,7 +11,7 @@ if ! (echo >/dev/tcp/127.0.0.1/8731) 2>/dev/null; then
     until grep -q "Now listening" /tmp/service1server.log; do sleep 0.2; done
 fi
 case "$1" in
-    SyvaLin) mono 001_SyvaLin/bin/Debug/net48/SyvaLin.exe ;;
-    ImportDiscovery) mono 002_ImportDiscovery/bin/Debug/net48/ImportDiscovery.exe ;;
+    SyvaLin) mono SyvaLin/bin/Debug/net48/SyvaLin.exe ;;
+    ImportDiscovery) mono ImportDiscovery/bin/Debug/net48/ImportDiscovery.exe ;;
     *) echo "usage: $0 SyvaLin|ImportDiscovery"; exit 2 ;;
 esac
