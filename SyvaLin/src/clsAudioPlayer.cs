@@ -116,8 +116,8 @@ namespace SyvaLin
             playMode = PlayModes.normal;
             // The blob is fetched synchronously on the calling thread, so the UI waits for the
             // download.
-            byte[] uploadByteStream = webService.NR_Get_Audio_From_Fingerprints(username, password, aircheckID);
-            player.SetArrayPlaySource(uploadByteStream);
+            byte[] audioBytes = webService.NR_Get_Audio_From_Fingerprints(username, password, aircheckID);
+            player.SetArrayPlaySource(audioBytes);
             player.PlayedFraction = 0d;
             blobPlayback = true;
         }
@@ -209,8 +209,8 @@ namespace SyvaLin
                     DateTime newWhen = currentWhen.AddSeconds(secondsDifference);
                     long newWhenTicks = newWhen.Ticks;
 
-                    DateTime newEndTime = endTime;
-                    long whenTicksRemaining = endTime.Ticks - newEndTime.Ticks;
+                    DateTime newStartTime = endTime;
+                    long whenTicksRemaining = endTime.Ticks - newStartTime.Ticks;
                     int newPlayDuration = (int)(whenTicksRemaining / TimeSpan.TicksPerSecond); 
 
                     if (secondsDifference > 0)
@@ -219,9 +219,9 @@ namespace SyvaLin
                         {
                             case PlayModes.normal:
                                 newWhenTicks = Math.Min(endTime.Ticks, newWhenTicks);
-                                // Inside the switches newEndTime is the new start moment passed to
-                                // SetPlaySource, and newPlayDuration is how long to play from it.
-                                newEndTime = new DateTime(newWhenTicks);
+                                // Inside the switches newPlayDuration is how long to play from
+                                // newStartTime.
+                                newStartTime = new DateTime(newWhenTicks);
                                 whenTicksRemaining = endTime.Ticks - newWhenTicks;
                                 newPlayDuration = (int)(whenTicksRemaining / TimeSpan.TicksPerSecond); 		
                                 break;
@@ -232,14 +232,14 @@ namespace SyvaLin
                                 // normal and plays up to endTime.
                                 if (newWhenTicks <= startTime.Ticks)
                                 {
-                                    newEndTime = new DateTime(newWhenTicks);
+                                    newStartTime = new DateTime(newWhenTicks);
                                     whenTicksRemaining = startTime.Ticks - newWhenTicks;
                                     newPlayDuration = (int)(whenTicksRemaining / TimeSpan.TicksPerSecond); 		
                                 }
                                 else
                                 {
                                     playMode = PlayModes.normal;
-                                    newEndTime = new DateTime(newWhenTicks);
+                                    newStartTime = new DateTime(newWhenTicks);
                                     whenTicksRemaining = endTime.Ticks - newWhenTicks;
                                     newPlayDuration = (int)(whenTicksRemaining / TimeSpan.TicksPerSecond);                                     
                                 }
@@ -251,18 +251,18 @@ namespace SyvaLin
                                     playMode = PlayModes.normal;
                                 }
                                 
-                                newEndTime = new DateTime(newWhenTicks);
+                                newStartTime = new DateTime(newWhenTicks);
                                 whenTicksRemaining = endTime.Ticks - newWhenTicks;
                                 newPlayDuration = (int)(whenTicksRemaining / TimeSpan.TicksPerSecond); 		
                                 break;
                             case PlayModes.plus:
                                 // No clamp is applied to forward seeks in the tail; each one plays
                                 // a fresh hour from the new point.
-                                newEndTime = new DateTime(newWhenTicks);
+                                newStartTime = new DateTime(newWhenTicks);
                                 newPlayDuration = 3600;
                                 break;
                             case PlayModes.controlPlus:
-                                newEndTime = new DateTime(newWhenTicks);
+                                newStartTime = new DateTime(newWhenTicks);
                                 newPlayDuration = 3600;
                                 break;
                             default:
@@ -275,14 +275,14 @@ namespace SyvaLin
                         {
                             case PlayModes.normal:
                                 newWhenTicks = Math.Max(startTime.Ticks, newWhenTicks);
-                                newEndTime = new DateTime(newWhenTicks);
+                                newStartTime = new DateTime(newWhenTicks);
                                 whenTicksRemaining = endTime.Ticks - newWhenTicks;
                                 newPlayDuration = (int)(whenTicksRemaining / TimeSpan.TicksPerSecond); 		
                                 break;
                             case PlayModes.minus:
                                 // Backward seeks in minus mode have no lower clamp, so the lead-in
                                 // can be stretched as far back as the user seeks.
-                                newEndTime = new DateTime(newWhenTicks);
+                                newStartTime = new DateTime(newWhenTicks);
                                 whenTicksRemaining = startTime.Ticks - newWhenTicks;
                                 newPlayDuration = (int)(whenTicksRemaining / TimeSpan.TicksPerSecond); 		
                                 break;
@@ -291,7 +291,7 @@ namespace SyvaLin
                                 {
                                     playMode = PlayModes.normal;
                                 }
-                                newEndTime = new DateTime(newWhenTicks);
+                                newStartTime = new DateTime(newWhenTicks);
                                 whenTicksRemaining = endTime.Ticks - newWhenTicks;
                                 newPlayDuration = (int)(whenTicksRemaining / TimeSpan.TicksPerSecond); 		
                                 break;
@@ -305,7 +305,7 @@ namespace SyvaLin
                                     playMode = PlayModes.normal;
                                 }
                                 
-                                newEndTime = new DateTime(newWhenTicks);
+                                newStartTime = new DateTime(newWhenTicks);
                                 newPlayDuration = 3600;
                                 break;
                             case PlayModes.controlPlus:
@@ -314,7 +314,7 @@ namespace SyvaLin
                                 {
                                     playMode = PlayModes.normal;
                                 }
-                                newEndTime = new DateTime(newWhenTicks);
+                                newStartTime = new DateTime(newWhenTicks);
                                 newPlayDuration = 3600;
                                 break;
                             default:
@@ -323,7 +323,7 @@ namespace SyvaLin
                     }
 
 
-                    player.SetPlaySource(fieldRecorderAddress, stationID, newEndTime, newPlayDuration, "");
+                    player.SetPlaySource(fieldRecorderAddress, stationID, newStartTime, newPlayDuration, "");
                 }
             }
         }
@@ -344,7 +344,7 @@ namespace SyvaLin
                 {
                     playing = (!player.Paused && player.PlayedFraction < 1d);
                     double seconds = player.PlayedFraction * player.duration;
-                    pointInTime = new DateTime(Convert.ToInt64(seconds * 10000000));
+                    pointInTime = new DateTime(Convert.ToInt64(seconds * TimeSpan.TicksPerSecond));
                 }
                 else
                 {
