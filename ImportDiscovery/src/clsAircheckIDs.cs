@@ -93,8 +93,6 @@ namespace ImportDiscovery
 			if ((dsAircheckIDs != null) && (dsAircheckIDs.Tables.Count > 0) && (dsAircheckIDs.Tables[0].Rows.Count > 0))
 			{
 				rowNumber = 0;
-
-				DataRow dr = dsAircheckIDs.Tables[0].Rows[rowNumber];
 			}
 
 			return (rowNumber > -1);
@@ -194,9 +192,9 @@ namespace ImportDiscovery
 		///////////////////////////////////////////////////////////////////
 		public void PlayAudio()
 		{
-			byte[] aArray = webService.NR_Get_Audio_From_Fingerprints(username, password, aircheckID);
+			byte[] audioBytes = webService.NR_Get_Audio_From_Fingerprints(username, password, aircheckID);
 
-			player.SetArrayPlaySource(aArray);
+			player.SetArrayPlaySource(audioBytes);
 			player.PlayedFraction = 0.0;
 		}
 
