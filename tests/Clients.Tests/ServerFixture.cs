@@ -4,6 +4,10 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 
+// The test classes run one after another: run side by side, Mono's Windows Forms now and then
+// failed to open the X display for the form a test makes.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Clients.Tests
 {
     /// <summary>
